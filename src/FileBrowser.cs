@@ -23,6 +23,7 @@ public class FileBrowser {
         FolderBrowserDialog openDialog = new FolderBrowserDialog();
         if (defaultPath != null)
             openDialog.SelectedPath = defaultPath;
+        openDialog.Description = title;
         if (openDialog.ShowDialog() == DialogResult.OK)
             return openDialog.SelectedPath;
         else
